@@ -542,8 +542,8 @@ namespace IxteLor
 							string pageText = pageNumber.ToString();
 							string newFileName = "m" + pageText + ".pdf";
 							Document sourceDocument = new Document();
-							string tempTargetPdf = System.IO.Path.GetTempPath() + "\\" + newFileName;
-							string outFilePath = outputPath + "\\" + newFileName;
+							string tempTargetPdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), newFileName);
+							string outFilePath = System.IO.Path.Combine(outputPath, newFileName);
 							PdfCopy pdfCopyProvider = new PdfCopy(sourceDocument, new FileStream(tempTargetPdf, FileMode.Create));
 							sourceDocument.Open();
 							pdfCopyProvider.AddPage(pdfCopyProvider.GetImportedPage(pdfReader, pageNumber));

@@ -367,6 +367,14 @@ namespace IxteLor
 
         private void AboutBox_Load(object sender, EventArgs e)
         {
+            if (ProductInfo != null)
+            {
+                row1ValueLabel.Text = ProductInfo.pd_title;
+                row2ValueLabel.Text = ProductInfo.pd_version;
+                row4ValueLink.Text = ProductInfo.pd_support;
+                row5ValueLink.Text = ProductInfo.pd_sales;
+                row6ValueLink.Text = ProductInfo.pd_about_url;
+            }
         }
     }
 }
