@@ -42,6 +42,10 @@ namespace System.Management
 			ManagementObjectCollection processors = new ManagementObjectCollection();
 			foreach (string block in File.ReadAllText("/proc/cpuinfo").Split(new string[] {"\n\n"}, StringSplitOptions.RemoveEmptyEntries))
 			{
+				if (!block.StartsWith("processor"))
+				{
+					continue;
+				}
 				List<string> identification = new List<string>();
 				foreach (string line in block.Split('\n'))
 				{
@@ -51,12 +55,9 @@ namespace System.Management
 						identification.Add(line.Substring(colon + 1).Trim());
 					}
 				}
-				if (block.StartsWith("processor"))
-				{
-					ManagementObject processor = new ManagementObject();
-					processor["ProcessorId"] = string.Join("-", identification);
-					processors.Add(processor);
-				}
+				ManagementObject processor = new ManagementObject();
+				processor["ProcessorId"] = string.Join("-", identification);
+				processors.Add(processor);
 			}
 			return processors;
 		}
