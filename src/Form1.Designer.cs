@@ -218,6 +218,7 @@ namespace IxteLor
 			this.toolBtnSplit.Size = new Size(64, 48);
 			this.toolBtnSplit.Text = "Split PDF";
 			this.toolBtnSplit.TextImageRelation = TextImageRelation.ImageAboveText;
+			this.toolBtnSplit.Click += new EventHandler(this.button7_Click);
 			this.toolStripSeparator2.Name = "toolStripSeparator2";
 			this.toolStripSeparator2.Size = new Size(6, 51);
 			this.toolBtnBuyNow.Image = (Image)resources.GetObject("toolBtnBuyNow.Image");
@@ -279,6 +280,7 @@ namespace IxteLor
 			this.helpToolStripMenuItem2.Name = "helpToolStripMenuItem2";
 			this.helpToolStripMenuItem2.Size = new Size(103, 22);
 			this.helpToolStripMenuItem2.Text = "Help Video";
+			this.helpToolStripMenuItem2.Click += new EventHandler(this.toolBtnHelp_Click);
 			this.helpToolStripMenuItem3.Name = "helpToolStripMenuItem3";
 			this.helpToolStripMenuItem3.Size = new Size(103, 22);
 			this.helpToolStripMenuItem3.Text = "About us";

@@ -30,7 +30,8 @@ namespace LorronoPdfSplitter.Tests
 			Click(form, "NextButton_Click");
 			return form;
 		}
-		private Form1 Split(string input, string option, string from, string to)
+		// Starts the split with the page's Next button, or with the toolbar's Split PDF.
+		private Form1 Split(string input, string option, string from, string to, bool fromToolbar = false)
 		{
 			Form1 form = this.OpenInput(input, null);
 			Field<TextBox>(form, "textBox3").Text = this.output;
@@ -39,7 +40,15 @@ namespace LorronoPdfSplitter.Tests
 			Field<RadioButton>(form, option).Checked = true;
 			Field<TextBox>(form, "textBox4").Text = from;
 			Field<TextBox>(form, "textBox5").Text = to;
-			Click(form, "button7_Click");
+			if (fromToolbar)
+			{
+				Field<ToolStripButton>(form, "toolBtnSplit").PerformClick();
+			}
+			else
+			{
+				Click(form, "button7_Click");
+			}
+			Assert.False(Field<ToolStripButton>(form, "toolBtnSplit").Enabled);
 			WaitFor(() => Field<bool>(form, "completed"));
 			return form;
 		}
@@ -57,7 +66,7 @@ namespace LorronoPdfSplitter.Tests
 		public void SplitsEveryPageIntoAPdfOfItsOwn()
 		{
 			string input = this.MakePdf("in.pdf", null, 201, 202, 203);
-			using (Form1 form = this.Split(input, "rbAll", "", ""))
+			using (Form1 form = this.Split(input, "rbAll", "", "", true))
 			{
 				Assert.Equal(4, Field<TabControl>(form, "xtraTabControl1").SelectedIndex);
 				Assert.Equal(input, Field<Label>(form, "label1").Text);
