@@ -381,6 +381,7 @@ namespace IxteLor
 			}
 			catch
 			{
+				throw;
 			}
 		}
 		public bool IsBetween(long value, long Min, long Max)
@@ -417,6 +418,7 @@ namespace IxteLor
 			{
 				bool isSelected = false;
 				int pageNumber = 1;
+				string failure = null;
 				MethodInvoker method2 = delegate
 				{
 					if (this.rbAll.Checked)
@@ -566,8 +568,9 @@ namespace IxteLor
 							}
 						}
 					}
-					catch
+					catch (Exception ex)
 					{
+						failure = ex.Message;
 					}
 				}
 				bool invokeRequired4 = this.button1.InvokeRequired;
@@ -575,13 +578,13 @@ namespace IxteLor
 				{
 					this.button1.Invoke((MethodInvoker)delegate
 					{
-						this.label8.Text = "PDF File Split Successfully!";
+						this.label8.Text = failure ?? "PDF File Split Successfully!";
 						this.progressBar1.Value = 0;
 					});
 				}
 				else
 				{
-					this.label8.Text = "PDF File Split Successfully!";
+					this.label8.Text = failure ?? "PDF File Split Successfully!";
 					this.progressBar1.Value = 0;
 				}
 			}

@@ -76,6 +76,16 @@ namespace LorronoPdfSplitter.Tests
 			Assert.Equal(new[] {"m1.pdf", "m2.pdf", "m3.pdf"}, Directory.GetFiles(this.output).Select(Path.GetFileName).OrderBy(name => name));
 			Assert.Equal(new[] {201, 202, 203}, this.WrittenPageWidths());
 		}
+		[Fact]
+		public void ReportsAPageThatCannotBeWrittenInsteadOfSuccess()
+		{
+			string input = this.MakePdf("in.pdf", null, 201, 202);
+			Directory.Delete(this.output);
+			using (Form1 form = this.Split(input, "rbAll", "", ""))
+			{
+				Assert.Contains(Path.Combine(this.output, "m2.pdf"), Field<Label>(form, "label8").Text);
+			}
+		}
 		[Theory]
 		[InlineData("rbEvery", "", "", new[] {201, 203, 205})]
 		[InlineData("rbOdd", "", "", new[] {202, 204})]
