@@ -2,7 +2,7 @@ namespace IxteLor
 {
     internal static class StringLookup
     {
-        internal static string rWMlZUqtKM(int offset)
+        internal static string GetString(int offset)
         {
             switch (offset)
             {
