@@ -49,7 +49,7 @@ namespace IxteLor
 			}
 			return result;
 		}
-		private void Form1_Load(object o, EventArgs x)
+		private void Form1_Load(object sender, EventArgs e)
 		{
 			this.Init();
 		}
@@ -59,7 +59,7 @@ namespace IxteLor
 			backgroundWorker.DoWork += new DoWorkEventHandler(this.Init_Data);
 			backgroundWorker.RunWorkerAsync();
 		}
-		private void Init_Data(object o, DoWorkEventArgs x)
+		private void Init_Data(object sender, DoWorkEventArgs e)
 		{
 			MethodInvoker method = delegate
 			{
@@ -252,16 +252,16 @@ namespace IxteLor
 			}
 			return sb.ToString();
 		}
-		private void button1_Click(object o, EventArgs x)
+		private void button1_Click(object sender, EventArgs e)
 		{
 			this.i++;
 			this.xtraTabControl1_SelectedIndexChanged(null, null);
 		}
-		private void xtraTabControl1_SelectedIndexChanged(object o, EventArgs x)
+		private void xtraTabControl1_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.xtraTabControl1.SelectedIndex = this.i;
 		}
-		private void NextButton_Click(object o, EventArgs x)
+		private void NextButton_Click(object sender, EventArgs e)
 		{
 			this.input_file = this.textBox1.Text;
 			bool noText = string.IsNullOrEmpty(this.textBox1.Text);
@@ -332,7 +332,7 @@ namespace IxteLor
 		{
 			return Encoding.ASCII.GetBytes(str);
 		}
-		private void button5_Click(object o, EventArgs x)
+		private void button5_Click(object sender, EventArgs e)
 		{
 			this.fpath = this.textBox3.Text;
 			bool noText = string.IsNullOrEmpty(this.textBox3.Text);
@@ -355,7 +355,7 @@ namespace IxteLor
 				}
 			}
 		}
-		private void button7_Click(object o, EventArgs x)
+		private void button7_Click(object sender, EventArgs e)
 		{
 			this.i++;
 			this.xtraTabControl1_SelectedIndexChanged(null, null);
@@ -619,27 +619,27 @@ namespace IxteLor
 			backgroundWorker.DoWork += new DoWorkEventHandler(this.splitWorker_DoWork);
 			backgroundWorker.RunWorkerAsync();
 		}
-		private void buttonFinish_Click(object o, EventArgs x)
+		private void buttonFinish_Click(object sender, EventArgs e)
 		{
 			base.Close();
 		}
-		private void button6_Click(object o, EventArgs x)
+		private void button6_Click(object sender, EventArgs e)
 		{
 			this.i--;
 			this.xtraTabControl1_SelectedIndexChanged(null, null);
 			this.toolBtnSplit.Enabled = false;
 		}
-		private void button4_Click(object o, EventArgs x)
+		private void button4_Click(object sender, EventArgs e)
 		{
 			this.i--;
 			this.xtraTabControl1_SelectedIndexChanged(null, null);
 		}
-		private void BackButton_Click(object o, EventArgs x)
+		private void BackButton_Click(object sender, EventArgs e)
 		{
 			this.i--;
 			this.xtraTabControl1_SelectedIndexChanged(null, null);
 		}
-		private void btnPrev_Click(object o, EventArgs x)
+		private void btnPrev_Click(object sender, EventArgs e)
 		{
 			bool done = this.completed;
 			if (done)
@@ -649,7 +649,7 @@ namespace IxteLor
 			this.i++;
 			this.xtraTabControl1_SelectedIndexChanged(null, null);
 		}
-		private void btnSelectPath_Click(object o, EventArgs x)
+		private void btnSelectPath_Click(object sender, EventArgs e)
 		{
 			this.i--;
 			this.xtraTabControl1_SelectedIndexChanged(null, null);
@@ -663,7 +663,7 @@ namespace IxteLor
 		{
 			Process.Start("http://www.splitter-vendor.example/buy/strtpdfsplitter.php");
 		}
-		private void button9_Click(object o, EventArgs x)
+		private void button9_Click(object sender, EventArgs e)
 		{
 			OpenFileDialog dialog = new OpenFileDialog();
 			dialog.Filter = "PDF files (*.pdf)|*.pdf";
@@ -675,7 +675,7 @@ namespace IxteLor
 				this.textBox1.Text = this.input_file;
 			}
 		}
-		private void button3_Click(object o, EventArgs x)
+		private void button3_Click(object sender, EventArgs e)
 		{
 			FolderBrowserDialog dialog = new FolderBrowserDialog();
 			DialogResult result = dialog.ShowDialog();
@@ -685,7 +685,7 @@ namespace IxteLor
 				this.textBox3.Text = this.fpath;
 			}
 		}
-		private void checkBox1_CheckedChanged(object o, EventArgs x)
+		private void checkBox1_CheckedChanged(object sender, EventArgs e)
 		{
 			if (this.checkBox1.Checked)
 			{
@@ -694,7 +694,7 @@ namespace IxteLor
 			}
 			this.textBox2.Enabled = false;
 		}
-		private void rbEven_CheckedChanged(object o, EventArgs x)
+		private void rbEven_CheckedChanged(object sender, EventArgs e)
 		{
 			if (this.rbEven.Checked)
 			{
@@ -705,7 +705,7 @@ namespace IxteLor
 			this.textBox4.Enabled = false;
 			this.textBox5.Enabled = false;
 		}
-		private void btn_selectfile_Click(object o, EventArgs x)
+		private void btn_selectfile_Click(object sender, EventArgs e)
 		{
 			Process.Start("http://www.splitter-vendor.example/buy/strtpdfsplitter.php");
 		}
@@ -725,7 +725,7 @@ namespace IxteLor
 			aboutbox.FormClosed += new FormClosedEventHandler(this.aboutbox_FormClosed);
 			aboutbox.ShowDialog();
 		}
-		private void aboutbox_FormClosed(object o, FormClosedEventArgs x)
+		private void aboutbox_FormClosed(object sender, FormClosedEventArgs e)
 		{
 		}
 		private void buyToolStripMenuItem_Click(object sender, EventArgs e)
@@ -740,14 +740,14 @@ namespace IxteLor
 			aboutbox.FormClosed += new FormClosedEventHandler(this.aboutbox_FormClosed_1);
 			aboutbox.ShowDialog();
 		}
-		private void aboutbox_FormClosed_1(object o, FormClosedEventArgs x)
+		private void aboutbox_FormClosed_1(object sender, FormClosedEventArgs e)
 		{
 		}
 		private void helpToolStripMenuItem3_Click(object sender, EventArgs e)
 		{
 			Application.Exit();
 		}
-		private void ClickToolBtnOpen(object o, EventArgs x)
+		private void ClickToolBtnOpen(object sender, EventArgs e)
 		{
 			this.i = 1;
 			this.xtraTabControl1_SelectedIndexChanged(null, null);
