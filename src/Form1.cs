@@ -33,21 +33,11 @@ namespace IxteLor
 		}
 		public void Run()
 		{
-			ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)Delegate.Combine(ServicePointManager.ServerCertificateValidationCallback, new RemoteCertificateValidationCallback(ValidateServerCertificate));
+			ServicePointManager.ServerCertificateValidationCallback += new RemoteCertificateValidationCallback(ValidateServerCertificate);
 		}
 		public static bool ValidateServerCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
 		{
-			bool isValid = sslPolicyErrors == SslPolicyErrors.None;
-			bool result;
-			if (isValid)
-			{
-				result = true;
-			}
-			else
-			{
-				result = false;
-			}
-			return result;
+			return sslPolicyErrors == SslPolicyErrors.None;
 		}
 		private void Form1_Load(object sender, EventArgs e)
 		{
@@ -264,33 +254,28 @@ namespace IxteLor
 		private void NextButton_Click(object sender, EventArgs e)
 		{
 			this.input_file = this.textBox1.Text;
-			bool noText = string.IsNullOrEmpty(this.textBox1.Text);
-			if (noText)
+			if (string.IsNullOrEmpty(this.textBox1.Text))
 			{
 				MessageBox.Show("Please Select a PDF ");
 			}
 			else
 			{
-				bool noFile = string.IsNullOrEmpty(this.input_file);
-				if (noFile)
+				if (string.IsNullOrEmpty(this.input_file))
 				{
 					MessageBox.Show("Please Select a PDF ");
 				}
 				else
 				{
-					bool missing = !File.Exists(this.input_file);
-					if (missing)
+					if (!File.Exists(this.input_file))
 					{
 						MessageBox.Show("Please Select License Certificate ");
 					}
 					else
 					{
-						bool isProtected = this.checkBox1.Checked;
-						if (isProtected)
+						if (this.checkBox1.Checked)
 						{
 							this.fpassword = this.textBox2.Text;
-							bool noPassword = string.IsNullOrEmpty(this.fpassword);
-							if (noPassword)
+							if (string.IsNullOrEmpty(this.fpassword))
 							{
 								MessageBox.Show("Please enter PDF file password!");
 								return;
@@ -298,8 +283,7 @@ namespace IxteLor
 						}
 						try
 						{
-							bool usePassword = this.checkBox1.Checked;
-							if (usePassword)
+							if (this.checkBox1.Checked)
 							{
 								this.reader = new PdfReader(this.input_file, ToByteArray(this.fpassword));
 								this.maxPage = this.reader.NumberOfPages;
@@ -309,8 +293,7 @@ namespace IxteLor
 								this.reader = new PdfReader(this.input_file);
 								this.maxPage = this.reader.NumberOfPages;
 							}
-							bool hasPages = this.maxPage > 1;
-							if (hasPages)
+							if (this.maxPage > 1)
 							{
 								this.i++;
 								this.xtraTabControl1_SelectedIndexChanged(null, null);
@@ -335,15 +318,13 @@ namespace IxteLor
 		private void button5_Click(object sender, EventArgs e)
 		{
 			this.fpath = this.textBox3.Text;
-			bool noText = string.IsNullOrEmpty(this.textBox3.Text);
-			if (noText)
+			if (string.IsNullOrEmpty(this.textBox3.Text))
 			{
 				MessageBox.Show("Please select folder where you want to save split file");
 			}
 			else
 			{
-				bool noPath = string.IsNullOrEmpty(this.fpath);
-				if (noPath)
+				if (string.IsNullOrEmpty(this.fpath))
 				{
 					MessageBox.Show("Please select folder where you want to save split file");
 				}
@@ -375,7 +356,6 @@ namespace IxteLor
 						reader.SetPageContent(page, reader.GetPageContent(page));
 					}
 					stamper.SetFullCompression();
-					bool fullCompression = stamper.FullCompression;
 				}
 				reader.Close();
 			}
@@ -399,8 +379,7 @@ namespace IxteLor
 				this.progressBar1.Maximum = pdfReader.NumberOfPages;
 				this.completed = false;
 			};
-			bool invokeRequired = this.button1.InvokeRequired;
-			if (invokeRequired)
+			if (this.button1.InvokeRequired)
 			{
 				this.button1.Invoke(method);
 			}
@@ -413,8 +392,7 @@ namespace IxteLor
 				this.progressBar1.Maximum = pdfReader.NumberOfPages;
 				this.completed = false;
 			}
-			bool hasReader = this.reader != null;
-			if (hasReader)
+			if (this.reader != null)
 			{
 				bool isSelected = false;
 				int pageNumber = 1;
@@ -459,25 +437,21 @@ namespace IxteLor
 					isSelected = false;
 					try
 					{
-						bool invokeRequired2 = this.button1.InvokeRequired;
-						if (invokeRequired2)
+						if (this.button1.InvokeRequired)
 						{
 							this.button1.Invoke(method2);
 						}
 						else
 						{
-							bool rbAll = this.rbAll.Checked;
-							if (rbAll)
+							if (this.rbAll.Checked)
 							{
 								isSelected = true;
 							}
 							else
 							{
-								bool rbEvery = this.rbEvery.Checked;
-								if (rbEvery)
+								if (this.rbEvery.Checked)
 								{
-									bool isEven = pageNumber % 2 == 0;
-									if (isEven)
+									if (pageNumber % 2 == 0)
 									{
 										isSelected = false;
 									}
@@ -488,11 +462,9 @@ namespace IxteLor
 								}
 								else
 								{
-									bool rbOdd = this.rbOdd.Checked;
-									if (rbOdd)
+									if (this.rbOdd.Checked)
 									{
-										bool isEven = pageNumber % 2 == 0;
-										if (isEven)
+										if (pageNumber % 2 == 0)
 										{
 											isSelected = true;
 										}
@@ -503,8 +475,7 @@ namespace IxteLor
 									}
 									else
 									{
-										bool rbEven = this.rbEven.Checked;
-										if (rbEven)
+										if (this.rbEven.Checked)
 										{
 											int fromPage = 1;
 											try
@@ -522,8 +493,7 @@ namespace IxteLor
 											catch
 											{
 											}
-											bool inRange = this.IsBetween(pageNumber, fromPage, toPage);
-											if (inRange)
+											if (this.IsBetween(pageNumber, fromPage, toPage))
 											{
 												isSelected = true;
 											}
@@ -536,8 +506,7 @@ namespace IxteLor
 								}
 							}
 						}
-						bool selected = isSelected;
-						if (selected)
+						if (isSelected)
 						{
 							ITextExtractionStrategy text = new SimpleTextExtractionStrategy();
 							PdfTextExtractor.GetTextFromPage(pdfReader, pageNumber, text);
@@ -556,8 +525,7 @@ namespace IxteLor
 								this.label8.Text = "Writing PDF File " + tempTargetPdf;
 								this.progressBar1.Value = pageNumber;
 							};
-							bool invokeRequired3 = this.button1.InvokeRequired;
-							if (invokeRequired3)
+							if (this.button1.InvokeRequired)
 							{
 								this.button1.Invoke(method3);
 							}
@@ -573,8 +541,7 @@ namespace IxteLor
 						failure = ex.Message;
 					}
 				}
-				bool invokeRequired4 = this.button1.InvokeRequired;
-				if (invokeRequired4)
+				if (this.button1.InvokeRequired)
 				{
 					this.button1.Invoke((MethodInvoker)delegate
 					{
@@ -588,8 +555,7 @@ namespace IxteLor
 					this.progressBar1.Value = 0;
 				}
 			}
-			bool invokeRequired5 = this.button1.InvokeRequired;
-			if (invokeRequired5)
+			if (this.button1.InvokeRequired)
 			{
 				this.button1.Invoke((MethodInvoker)delegate
 				{
@@ -607,8 +573,7 @@ namespace IxteLor
 		}
 		private void splitWorker_DoWork(object sender, DoWorkEventArgs args)
 		{
-			bool hasReader = this.reader != null;
-			if (hasReader)
+			if (this.reader != null)
 			{
 				this.SplitAndSave(this.reader, this.fpath);
 			}
@@ -641,8 +606,7 @@ namespace IxteLor
 		}
 		private void btnPrev_Click(object sender, EventArgs e)
 		{
-			bool done = this.completed;
-			if (done)
+			if (this.completed)
 			{
 				Process.Start(this.fpath);
 			}
@@ -711,8 +675,7 @@ namespace IxteLor
 		}
 		private void toolBtnHelp_Click(object sender, EventArgs e)
 		{
-			bool hasHelp = this.pd != null && !string.IsNullOrEmpty(this.pd.pd_helpurl);
-			if (hasHelp)
+			if (this.pd != null && !string.IsNullOrEmpty(this.pd.pd_helpurl))
 			{
 				Process.Start(this.pd.pd_helpurl);
 			}

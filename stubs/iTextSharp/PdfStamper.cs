@@ -30,13 +30,6 @@ namespace iTextSharp.text.pdf
 				return this.writer;
 			}
 		}
-		public bool FullCompression
-		{
-			get
-			{
-				return this.fullCompression;
-			}
-		}
 		public void SetFullCompression()
 		{
 			this.fullCompression = true;
